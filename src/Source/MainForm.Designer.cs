@@ -7,6 +7,14 @@ namespace SymeZo.FindUnusedFiles {
     public partial class MainForm {
         
         private MenuStrip menuStrip;
+        private TextBox findTextBox;
+        private TextBox searchTextBox;
+        private Button directoryButton;
+        private Button searchButton;
+        private RadioButton unusedRadioButton;
+        private RadioButton usedRadioButton;
+        private Label countsLabel;
+        private ListBox resultListBox;
         
         /// <summary>
         /// Lays out the window's controls.
@@ -23,7 +31,23 @@ namespace SymeZo.FindUnusedFiles {
                 new ToolStripMenuItem("&About", Resources.about, AboutMenuItem_Click, "aboutMenuItem") });
             menuStrip.Items.Add(helpMenuItem);
             
+            findTextBox = new TextBox { Name = "findTextBox", Location = new Point(70, 30), Width = 410, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+            searchTextBox = new TextBox { Name = "searchTextBox", Location = new Point(70, 58), Width = 410, Anchor = findTextBox.Anchor };
+            directoryButton = new Button { Name = "directoryButton", Text = "&Directory...", Location = new Point(490, 28), Size = new Size(100, 24), Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            directoryButton.Click += DirectoryButton_Click;
+            searchButton = new Button { Name = "searchButton", Text = "&Search", Image = Resources.search, ImageAlign = ContentAlignment.MiddleLeft, Location = new Point(490, 56), Size = new Size(100, 24), Anchor = directoryButton.Anchor };
+            searchButton.Click += SearchButton_Click;
+            unusedRadioButton = new RadioButton { Name = "unusedRadioButton", Text = "&Unused", Checked = true, Location = new Point(10, 86), Size = new Size(75, 20) };
+            usedRadioButton = new RadioButton { Name = "usedRadioButton", Text = "U&sed", Location = new Point(90, 86), Size = new Size(75, 20) };
+            usedRadioButton.CheckedChanged += (sender, e) => ShowFiles();
+            countsLabel = new Label { Name = "countsLabel", Location = new Point(170, 90), AutoSize = true };
+            resultListBox = new ListBox { Name = "resultListBox", Location = new Point(10, 114), Size = new Size(580, 296), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, SelectionMode = SelectionMode.MultiExtended, IntegralHeight = false, Sorted = true };
+            
             ClientSize = new Size(600, 420);
+            Controls.AddRange(new Control[] {
+                new Label { Text = "Find:", Location = new Point(10, 33), AutoSize = true }, findTextBox,
+                new Label { Text = "Search:", Location = new Point(10, 61), AutoSize = true }, searchTextBox,
+                directoryButton, searchButton, unusedRadioButton, usedRadioButton, countsLabel, resultListBox });
             Controls.Add(menuStrip);
             MainMenuStrip = menuStrip;
             Text = "Find Unused Files";

@@ -1,8 +1,14 @@
 namespace SymeZo.FindUnusedFiles {
     using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Drawing;
+    using System.IO;
+    using System.Linq;
     using System.Reflection;
+    using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using SymeZo.FindUnusedFiles.Properties;
     
     
     /// <summary>
@@ -12,11 +18,97 @@ namespace SymeZo.FindUnusedFiles {
         
         private const string WebsiteAddress = "http://www.symezo.com/";
         
+        private string directoryPath;
+        private List<string> files = new List<string>();
+        private List<string> searchFiles = new List<string>();
+        private List<string> findFiles = new List<string>();
+        private List<string> usedFiles = new List<string>();
+        private List<string> unusedFiles = new List<string>();
+        
         /// <summary>
         /// Opens the window on its own: the files come from a directory.
         /// </summary>
         public MainForm() {
             InitializeComponent();
+            findTextBox.Text = Settings.Default.Find;
+            searchTextBox.Text = Settings.Default.Search;
+        }
+        
+        private void DirectoryButton_Click(object sender, EventArgs e) {
+            using (var dialog = new FolderBrowserDialog { SelectedPath = Settings.Default.Directory }) {
+                if (dialog.ShowDialog(this) == DialogResult.OK) {
+                    ScanDirectory(dialog.SelectedPath);
+                }
+            }
+        }
+        
+        internal void ScanDirectory(string path) {
+            directoryPath = path;
+            files = Directory.GetFiles(path, "*", SearchOption.AllDirectories).ToList();
+            Scan();
+        }
+        
+        private void SearchButton_Click(object sender, EventArgs e) {
+            Scan();
+        }
+        
+        /// <summary>
+        /// Sorts the files that match the Find pattern into used and unused: a file is used
+        /// when its name appears in the text of a file that matches the Search pattern.
+        /// </summary>
+        private void Scan() {
+            var find = Pattern(findTextBox);
+            var search = Pattern(searchTextBox);
+            if (find == null || search == null) {
+                return;
+            }
+            Settings.Default.Find = findTextBox.Text;
+            Settings.Default.Search = searchTextBox.Text;
+            Settings.Default.Directory = directoryPath;
+            Settings.Default.Save();
+            
+            searchFiles = files.Where(file => search.IsMatch(file)).ToList();
+            findFiles = files.Where(file => find.IsMatch(file)).ToList();
+            usedFiles = new List<string>();
+            unusedFiles = new List<string>();
+            if (searchFiles.Count > 0) {
+                var texts = searchFiles.Select(File.ReadAllText).ToList();
+                foreach (var file in findFiles) {
+                    var name = Path.GetFileName(file);
+                    (texts.Any(text => text.IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0) ? usedFiles : unusedFiles).Add(file);
+                }
+            }
+            ShowFiles();
+            if (searchFiles.Count == 0 || findFiles.Count == 0) {
+                MessageBox.Show(this, searchFiles.Count == 0 ? "No file matches the Search pattern." : "No file matches the Find pattern.", Text);
+            }
+        }
+        
+        /// <summary>
+        /// Returns the box's regular expression, or marks the box and returns null when it is invalid.
+        /// </summary>
+        private static Regex Pattern(TextBox textBox) {
+            try {
+                var regex = new Regex(textBox.Text, RegexOptions.IgnoreCase);
+                textBox.BackColor = SystemColors.Window;
+                return regex;
+            } catch (ArgumentException) {
+                textBox.BackColor = Color.Red;
+                return null;
+            }
+        }
+        
+        /// <summary>
+        /// Lists the unused or the used files, as paths relative to the directory, and the counts.
+        /// </summary>
+        private void ShowFiles() {
+            resultListBox.BeginUpdate();
+            resultListBox.Items.Clear();
+            resultListBox.Items.AddRange((usedRadioButton.Checked ? usedFiles : unusedFiles).Select(file =>
+                file.StartsWith(directoryPath, StringComparison.OrdinalIgnoreCase) ? file.Substring(directoryPath.Length).TrimStart('\\', '/') : file).ToArray());
+            resultListBox.EndUpdate();
+            countsLabel.Text = string.Format("Files: {0}   Searched: {1}   Looked for: {2}   Used: {3}   Unused: {4}",
+                files.Count, searchFiles.Count, findFiles.Count, usedFiles.Count, unusedFiles.Count);
         }
         
         private void ShowText(string title, string text) {
