@@ -15,6 +15,7 @@ namespace SymeZo.FindUnusedFiles {
         private RadioButton usedRadioButton;
         private Label countsLabel;
         private ListBox resultListBox;
+        private ContextMenuStrip contextMenuStrip;
         
         /// <summary>
         /// Lays out the window's controls.
@@ -42,6 +43,16 @@ namespace SymeZo.FindUnusedFiles {
             usedRadioButton.CheckedChanged += (sender, e) => ShowFiles();
             countsLabel = new Label { Name = "countsLabel", Location = new Point(170, 90), AutoSize = true };
             resultListBox = new ListBox { Name = "resultListBox", Location = new Point(10, 114), Size = new Size(580, 296), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, SelectionMode = SelectionMode.MultiExtended, IntegralHeight = false, Sorted = true };
+            contextMenuStrip = new ContextMenuStrip { Name = "contextMenuStrip" };
+            contextMenuStrip.Items.AddRange(new ToolStripItem[] {
+                new ToolStripMenuItem("Select &All", Resources.select, SelectAllMenuItem_Click, "selectAllMenuItem"),
+                new ToolStripMenuItem("&Invert Selection", Resources.invert, InvertSelectionMenuItem_Click, "invertSelectionMenuItem"),
+                new ToolStripSeparator(),
+                new ToolStripMenuItem("&Save Selection...", Resources.save, SaveSelectionMenuItem_Click, "saveSelectionMenuItem"),
+                new ToolStripMenuItem("&Delete Selection", Resources.delete, DeleteSelectionMenuItem_Click, "deleteSelectionMenuItem"),
+                new ToolStripMenuItem("&Explore", Resources.explore, ExploreMenuItem_Click, "exploreMenuItem") });
+            contextMenuStrip.Opening += ContextMenuStrip_Opening;
+            resultListBox.ContextMenuStrip = contextMenuStrip;
             
             ClientSize = new Size(600, 420);
             Controls.AddRange(new Control[] {

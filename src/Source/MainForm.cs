@@ -1,6 +1,7 @@
 namespace SymeZo.FindUnusedFiles {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using System.Diagnostics;
     using System.Drawing;
     using System.IO;
@@ -109,6 +110,69 @@ namespace SymeZo.FindUnusedFiles {
             resultListBox.EndUpdate();
             countsLabel.Text = string.Format("Files: {0}   Searched: {1}   Looked for: {2}   Used: {3}   Unused: {4}",
                 files.Count, searchFiles.Count, findFiles.Count, usedFiles.Count, unusedFiles.Count);
+        }
+        
+        /// <summary>
+        /// Enables only the commands that apply to the list and its selection.
+        /// </summary>
+        private void ContextMenuStrip_Opening(object sender, CancelEventArgs e) {
+            var items = contextMenuStrip.Items;
+            items["selectAllMenuItem"].Enabled = items["invertSelectionMenuItem"].Enabled = resultListBox.Items.Count > 0;
+            items["saveSelectionMenuItem"].Enabled = items["deleteSelectionMenuItem"].Enabled = resultListBox.SelectedItems.Count > 0;
+            items["exploreMenuItem"].Enabled = resultListBox.SelectedItems.Count == 1;
+        }
+        
+        private void SelectAllMenuItem_Click(object sender, EventArgs e) {
+            SetSelection(index => true);
+        }
+        
+        private void InvertSelectionMenuItem_Click(object sender, EventArgs e) {
+            SetSelection(index => !resultListBox.GetSelected(index));
+        }
+        
+        private void SetSelection(Func<int, bool> selected) {
+            resultListBox.BeginUpdate();
+            for (var index = 0; index < resultListBox.Items.Count; index++) {
+                resultListBox.SetSelected(index, selected(index));
+            }
+            resultListBox.EndUpdate();
+        }
+        
+        /// <summary>
+        /// Returns the full paths of the selected files.
+        /// </summary>
+        private List<string> SelectedFiles() {
+            return resultListBox.SelectedItems.Cast<string>().Select(item => Path.Combine(directoryPath, item)).ToList();
+        }
+        
+        private void SaveSelectionMenuItem_Click(object sender, EventArgs e) {
+            using (var dialog = new SaveFileDialog { FileName = (usedRadioButton.Checked ? "used" : "unused") + ".txt", Filter = "Text files|*.txt|All files|*.*" }) {
+                if (dialog.ShowDialog(this) == DialogResult.OK) {
+                    SaveSelection(dialog.FileName);
+                    MessageBox.Show(this, "The selection is saved in " + dialog.FileName, Text);
+                }
+            }
+        }
+        
+        internal void SaveSelection(string path) {
+            File.WriteAllLines(path, SelectedFiles());
+        }
+        
+        private void DeleteSelectionMenuItem_Click(object sender, EventArgs e) {
+            if (MessageBox.Show(this, "Delete the selected files?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
+                return;
+            }
+            foreach (var file in SelectedFiles()) {
+                File.Delete(file);
+                foreach (var list in new[] { files, searchFiles, findFiles, usedFiles, unusedFiles }) {
+                    list.Remove(file);
+                }
+            }
+            ShowFiles();
+        }
+        
+        private void ExploreMenuItem_Click(object sender, EventArgs e) {
+            Explore(Path.GetDirectoryName(SelectedFiles().Single()));
         }
         
         private void ShowText(string title, string text) {

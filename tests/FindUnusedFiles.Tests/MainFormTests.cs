@@ -42,7 +42,30 @@ namespace SymeZo.FindUnusedFiles.Tests {
         }
         
         private static string[] List(MainForm form) {
-            return ((ListBox)form.Controls["resultListBox"]).Items.Cast<string>().ToArray();
+            return ResultList(form).Items.Cast<string>().ToArray();
+        }
+        
+        private static ListBox ResultList(MainForm form) {
+            return (ListBox)form.Controls["resultListBox"];
+        }
+        
+        private static ToolStripItem MenuItem(MainForm form, string name) {
+            return ResultList(form).ContextMenuStrip.Items[name];
+        }
+        
+        /// <summary>
+        /// Clicks the button of the next message box that has one with this text.
+        /// </summary>
+        private static void Answer(string button) {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) => {
+                var found = Application.OpenForms.Cast<Form>().SelectMany(form => form.Controls.OfType<Button>()).FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                if (found != null) {
+                    timer.Dispose();
+                    found.PerformClick();
+                }
+            };
+            timer.Start();
         }
         
         [Theory]
@@ -88,6 +111,72 @@ namespace SymeZo.FindUnusedFiles.Tests {
                 Assert.Empty(List(form));
                 Assert.Equal("", form.Controls["countsLabel"].Text);
             }
+        }
+        
+        [Fact]
+        public void SelectAllAndInvertSelection() {
+            using (var form = Scan()) {
+                ((RadioButton)form.Controls["usedRadioButton"]).Checked = true;
+                ResultList(form).SetSelected(0, true);
+                MenuItem(form, "invertSelectionMenuItem").PerformClick();
+                Assert.Equal(new[] { 1 }, ResultList(form).SelectedIndices.Cast<int>());
+                MenuItem(form, "selectAllMenuItem").PerformClick();
+                Assert.Equal(new[] { 0, 1 }, ResultList(form).SelectedIndices.Cast<int>());
+            }
+        }
+        
+        [Fact]
+        public void NoFileToSearchInIsSaidAndListsNothing() {
+            Answer("OK");
+            using (var form = Scan(search: @"\.xml$")) {
+                Assert.Empty(List(form));
+                Assert.Equal("Files: 5   Searched: 0   Looked for: 3   Used: 0   Unused: 0", form.Controls["countsLabel"].Text);
+            }
+        }
+        
+        [Fact]
+        public void SaveSelectionWritesFullPaths() {
+            using (var form = Scan()) {
+                ((RadioButton)form.Controls["usedRadioButton"]).Checked = true;
+                MenuItem(form, "selectAllMenuItem").PerformClick();
+                var path = Path.Combine(directory, "used.txt");
+                form.SaveSelection(path);
+                Assert.Equal(new[] { Path.Combine(directory, "a.png"), Path.Combine(directory, "sub", "c.png") }, File.ReadAllLines(path));
+            }
+        }
+        
+        [Fact]
+        public void DeleteSelectionAsksThenDeletesFromDiskAndLists() {
+            using (var form = Scan()) {
+                MenuItem(form, "selectAllMenuItem").PerformClick();
+                Answer("No");
+                MenuItem(form, "deleteSelectionMenuItem").PerformClick();
+                Assert.True(File.Exists(Path.Combine(directory, "b.gif")));
+                Answer("Yes");
+                MenuItem(form, "deleteSelectionMenuItem").PerformClick();
+                Assert.False(File.Exists(Path.Combine(directory, "b.gif")));
+                Assert.Empty(List(form));
+                Assert.Equal("Files: 4   Searched: 2   Looked for: 2   Used: 2   Unused: 0", form.Controls["countsLabel"].Text);
+            }
+        }
+        
+        [Fact]
+        public void MenuEnablesOnlyWhatApplies() {
+            using (var form = Scan()) {
+                var menu = ResultList(form).ContextMenuStrip;
+                menu.Show(form, Point.Empty);
+                Assert.Equal(new[] { true, true, false, false, false }, Enabled(menu));
+                menu.Close();
+                ResultList(form).SetSelected(0, true);
+                menu.Show(form, Point.Empty);
+                Assert.Equal(new[] { true, true, true, true, true }, Enabled(menu));
+                menu.Close();
+            }
+        }
+        
+        private static bool[] Enabled(ContextMenuStrip menu) {
+            return new[] { "selectAllMenuItem", "invertSelectionMenuItem", "saveSelectionMenuItem", "deleteSelectionMenuItem", "exploreMenuItem" }
+                .Select(name => menu.Items[name].Enabled).ToArray();
         }
     }
 }
