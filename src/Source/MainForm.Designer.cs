@@ -1,6 +1,7 @@
 namespace SymeZo.FindUnusedFiles {
     using System.Drawing;
     using System.Windows.Forms;
+    using EnvDTE;
     using SymeZo.FindUnusedFiles.Properties;
     
     
@@ -50,9 +51,14 @@ namespace SymeZo.FindUnusedFiles {
                 new ToolStripSeparator(),
                 new ToolStripMenuItem("&Save Selection...", Resources.save, SaveSelectionMenuItem_Click, "saveSelectionMenuItem"),
                 new ToolStripMenuItem("&Delete Selection", Resources.delete, DeleteSelectionMenuItem_Click, "deleteSelectionMenuItem"),
-                new ToolStripMenuItem("&Explore", Resources.explore, ExploreMenuItem_Click, "exploreMenuItem") });
+                new ToolStripMenuItem("&Explore", Resources.explore, ExploreMenuItem_Click, "exploreMenuItem"),
+                new ToolStripMenuItem("&Verify Selection", Resources.search, null, "verifySelectionMenuItem") { Visible = false } });
+            ((ToolStripMenuItem)contextMenuStrip.Items["verifySelectionMenuItem"]).DropDownItems.AddRange(new ToolStripItem[] {
+                new ToolStripMenuItem("In &Project", Resources.project, (sender, e) => Verify(vsFindTarget.vsFindTargetCurrentProject), "inProjectMenuItem"),
+                new ToolStripMenuItem("In &Solution", Resources.solution, (sender, e) => Verify(vsFindTarget.vsFindTargetSolution), "inSolutionMenuItem") });
             contextMenuStrip.Opening += ContextMenuStrip_Opening;
             resultListBox.ContextMenuStrip = contextMenuStrip;
+            resultListBox.DoubleClick += ResultListBox_DoubleClick;
             
             ClientSize = new Size(600, 420);
             Controls.AddRange(new Control[] {

@@ -9,6 +9,7 @@ namespace SymeZo.FindUnusedFiles {
     using System.Reflection;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using EnvDTE;
     using SymeZo.FindUnusedFiles.Properties;
     
     
@@ -19,6 +20,10 @@ namespace SymeZo.FindUnusedFiles {
         
         private const string WebsiteAddress = "http://www.symezo.com/";
         
+        private const string SolutionExplorerWindow = "{3AE79031-E1BC-11D0-8F78-00A0C9110057}";
+        
+        private readonly DTE dte;
+        private readonly Dictionary<string, ProjectItem> projectItems;
         private string directoryPath;
         private List<string> files = new List<string>();
         private List<string> searchFiles = new List<string>();
@@ -33,6 +38,19 @@ namespace SymeZo.FindUnusedFiles {
             InitializeComponent();
             findTextBox.Text = Settings.Default.Find;
             searchTextBox.Text = Settings.Default.Search;
+        }
+        
+        /// <summary>
+        /// Opens the window in Visual Studio: the files are the project's items, scanned at once.
+        /// </summary>
+        public MainForm(DTE dte, IEnumerable<ProjectItem> projectItems, string directoryPath) : this() {
+            this.dte = dte;
+            this.projectItems = projectItems.ToDictionary(item => (string)item.Properties.Item("FullPath").Value);
+            this.directoryPath = directoryPath;
+            files = this.projectItems.Keys.ToList();
+            directoryButton.Visible = false;
+            contextMenuStrip.Items["verifySelectionMenuItem"].Visible = true;
+            Scan();
         }
         
         private void DirectoryButton_Click(object sender, EventArgs e) {
@@ -60,7 +78,7 @@ namespace SymeZo.FindUnusedFiles {
         private void Scan() {
             var find = Pattern(findTextBox);
             var search = Pattern(searchTextBox);
-            if (find == null || search == null) {
+            if (find == null || search == null || directoryPath == null) {
                 return;
             }
             Settings.Default.Find = findTextBox.Text;
@@ -118,7 +136,7 @@ namespace SymeZo.FindUnusedFiles {
         private void ContextMenuStrip_Opening(object sender, CancelEventArgs e) {
             var items = contextMenuStrip.Items;
             items["selectAllMenuItem"].Enabled = items["invertSelectionMenuItem"].Enabled = resultListBox.Items.Count > 0;
-            items["saveSelectionMenuItem"].Enabled = items["deleteSelectionMenuItem"].Enabled = resultListBox.SelectedItems.Count > 0;
+            items["saveSelectionMenuItem"].Enabled = items["deleteSelectionMenuItem"].Enabled = items["verifySelectionMenuItem"].Enabled = resultListBox.SelectedItems.Count > 0;
             items["exploreMenuItem"].Enabled = resultListBox.SelectedItems.Count == 1;
         }
         
@@ -163,7 +181,11 @@ namespace SymeZo.FindUnusedFiles {
                 return;
             }
             foreach (var file in SelectedFiles()) {
-                File.Delete(file);
+                if (projectItems == null) {
+                    File.Delete(file);
+                } else {
+                    projectItems[file].Delete();
+                }
                 foreach (var list in new[] { files, searchFiles, findFiles, usedFiles, unusedFiles }) {
                     list.Remove(file);
                 }
@@ -173,6 +195,35 @@ namespace SymeZo.FindUnusedFiles {
         
         private void ExploreMenuItem_Click(object sender, EventArgs e) {
             Explore(Path.GetDirectoryName(SelectedFiles().Single()));
+        }
+        
+        /// <summary>
+        /// Finds all the places in the project or the solution that name a selected file.
+        /// </summary>
+        private void Verify(vsFindTarget target) {
+            var find = dte.Find;
+            find.FindWhat = "(" + string.Join("|", SelectedFiles().Select(file => Regex.Escape(Path.GetFileName(file)))) + ")";
+            find.PatternSyntax = vsFindPatternSyntax.vsFindPatternSyntaxRegExpr;
+            find.Target = target;
+            find.Action = vsFindAction.vsFindActionFindAll;
+            find.ResultsLocation = vsFindResultsLocation.vsFindResults1;
+            find.MatchCase = false;
+            find.MatchWholeWord = false;
+            find.MatchInHiddenText = true;
+            find.SearchSubfolders = true;
+            find.FilesOfType = "*.*";
+            find.Execute();
+        }
+        
+        /// <summary>
+        /// Opens the file in Visual Studio and shows it in Solution Explorer.
+        /// </summary>
+        private void ResultListBox_DoubleClick(object sender, EventArgs e) {
+            if (projectItems == null || resultListBox.SelectedItem == null) {
+                return;
+            }
+            projectItems[Path.Combine(directoryPath, (string)resultListBox.SelectedItem)].Open().Visible = true;
+            dte.Windows.Item(SolutionExplorerWindow).Activate();
         }
         
         private void ShowText(string title, string text) {

@@ -7,8 +7,10 @@ namespace SymeZo.FindUnusedFiles.Tests {
     using System.Drawing;
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using System.Windows.Forms;
     using SymeZo.FindUnusedFiles.Properties;
+    using VisualStudio;
     
     
     /// <summary>
@@ -177,6 +179,55 @@ namespace SymeZo.FindUnusedFiles.Tests {
         private static bool[] Enabled(ContextMenuStrip menu) {
             return new[] { "selectAllMenuItem", "invertSelectionMenuItem", "saveSelectionMenuItem", "deleteSelectionMenuItem", "exploreMenuItem" }
                 .Select(name => menu.Items[name].Enabled).ToArray();
+        }
+        
+        private MainForm OpenInVisualStudio(StubDTE dte) {
+            Settings.Default.Find = @"\.(gif|png)$";
+            Settings.Default.Search = @"\.(html|css)$";
+            var form = VisualStudio.Program.OpenMainWindow(dte, directory);
+            form.Show();
+            return form;
+        }
+        
+        private static string Output(Action action) {
+            var console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            action();
+            Console.SetOut(console);
+            return output.ToString().Replace("\r", "");
+        }
+        
+        [Fact]
+        public void VisualStudioModeScansOpensAndDeletesTheProjectItems() {
+            var dte = new StubDTE(directory);
+            File.WriteAllText(Path.Combine(directory, "d.png"), "");
+            var file = Path.Combine(directory, "b.gif");
+            using (var form = OpenInVisualStudio(dte)) {
+                Assert.Equal(new[] { "b.gif" }, List(form));
+                Assert.False(form.Controls["directoryButton"].Visible);
+                ResultList(form).SetSelected(0, true);
+                Assert.Equal("Opened " + file + "\n" + file + " visible: True\nActivated {3AE79031-E1BC-11D0-8F78-00A0C9110057}\n",
+                    Output(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ResultList(form), new object[] { EventArgs.Empty })));
+                Answer("Yes");
+                Assert.Equal("Deleted " + file + "\n", Output(() => MenuItem(form, "deleteSelectionMenuItem").PerformClick()));
+                Assert.Empty(List(form));
+            }
+        }
+        
+        [Fact]
+        public void VerifyInProjectFindsTheSelectedNames() {
+            var dte = new StubDTE(directory);
+            using (var form = OpenInVisualStudio(dte)) {
+                ((RadioButton)form.Controls["usedRadioButton"]).Checked = true;
+                MenuItem(form, "selectAllMenuItem").PerformClick();
+                var output = Output(() => ((ToolStripMenuItem)MenuItem(form, "verifySelectionMenuItem")).DropDownItems["inProjectMenuItem"].PerformClick());
+                var find = dte.Find;
+                Assert.Equal(@"(a\.png|c\.png)", find.FindWhat);
+                Assert.Equal("vsFindPatternSyntaxRegExpr vsFindTargetCurrentProject vsFindActionFindAll vsFindResults1 False False True True *.*",
+                    string.Join(" ", find.PatternSyntax, find.Target, find.Action, find.ResultsLocation, find.MatchCase, find.MatchWholeWord, find.MatchInHiddenText, find.SearchSubfolders, find.FilesOfType));
+                Assert.Contains(Path.Combine(directory, "index.html") + "(1): ", output);
+            }
         }
     }
 }
